@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -83,10 +84,14 @@ namespace UMLight_Installer {
              */
             String requestList = "";
             if (checkBoxUMLight.Checked) {
-                requestList += new StreamReader(WebRequest.Create("https://raw.download.example/Beta-UMLight/v1.0.0/UMLight/tree").GetResponse().GetResponseStream()).ReadToEnd();
+                using (StreamReader reader = new StreamReader(WebRequest.Create(ConfigurationManager.AppSettings["treeUrl"] + "UMLight/tree").GetResponse().GetResponseStream())) {
+                    requestList += reader.ReadToEnd();
+                }
             }
             if (checkBoxAdmin.Checked) {
-                requestList += new StreamReader(WebRequest.Create("https://raw.download.example/Beta-UMLight/v1.0.0/UMLightAdmin/tree").GetResponse().GetResponseStream()).ReadToEnd();
+                using (StreamReader reader = new StreamReader(WebRequest.Create(ConfigurationManager.AppSettings["treeUrl"] + "UMLightAdmin/tree").GetResponse().GetResponseStream())) {
+                    requestList += reader.ReadToEnd();
+                }
             }
 
             /*
@@ -134,7 +139,7 @@ namespace UMLight_Installer {
                             }
                         }
 
-                        client.DownloadFile("https://download.example/Beta-UMLight/raw/v1.0.0/" + file, pathFile);
+                        client.DownloadFile(ConfigurationManager.AppSettings["downloadUrl"] + file, pathFile);
                     }
                 }
 
