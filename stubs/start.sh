@@ -3,7 +3,7 @@
 # stops the server when the window closes. Files are installed below the current folder.
 set -e
 stubs=$(cd "$(dirname "$0")" && pwd)
-dotnet build "$stubs/../src" -p:AppConfig="$stubs/App.config"
+dotnet build "$stubs/../src" -c Stub -p:AppConfig="$stubs/App.config"
 python3 "$stubs/download_server.py" 8765 "$stubs/repository" &
 trap 'kill $!' EXIT
-mono "$stubs/../src/bin/Debug/net48/UMLight_Installer.exe"
+mono "$stubs/../src/bin/Stub/net48/UMLight_Installer.exe"
