@@ -17,6 +17,7 @@ namespace UMLight_Installer {
         private System.Windows.Forms.Timer _timer;
         private Thread _installThread;
         private bool _timeDone;
+        private bool _installFailed;
 
         public MainWindow() {
             InitializeComponent();
@@ -64,8 +65,11 @@ namespace UMLight_Installer {
         private void _install() {
             String path = Regex.Replace(inputPath.Text, "/", "\\");
 
-            if (Directory.Exists(path)) { // Si l'emplacement existe déjà alors supprime
-                Directory.Delete(path, true);
+            if (checkBoxUMLight.Checked && Directory.Exists(path + "\\UMLight")) { // Si un composant demandé existe déjà alors le supprime, sans toucher au reste de l'emplacement
+                Directory.Delete(path + "\\UMLight", true);
+            }
+            if (checkBoxAdmin.Checked && Directory.Exists(path + "\\UMLightAdmin")) {
+                Directory.Delete(path + "\\UMLightAdmin", true);
             }
 
             String tmp = "";
@@ -78,6 +82,7 @@ namespace UMLight_Installer {
 
              pnlFrontAdvance.Width = 0;
             _timeDone = false;
+            _installFailed = false;
 
             /*
                 Récupération des listes des fichiers selon ce qui a été demandé
@@ -103,75 +108,80 @@ namespace UMLight_Installer {
             _files = requestList.Split('\n');
 
             _installThread = new Thread(() => {
-                /*
-                    Téléchargement
-                 */
-                WebClient client = new WebClient();
-                _actualFileNum = 0;
-                foreach (String file in _files) {
-                    if (file != "") {
-                        _actualFileNum++;
-                        _actualFile = file;
+                try {
+                    /*
+                        Téléchargement
+                     */
+                    WebClient client = new WebClient();
+                    _actualFileNum = 0;
+                    foreach (String file in _files) {
+                        if (file != "") {
+                            _actualFileNum++;
+                            _actualFile = file;
 
-                        String pathFile = path + "\\" + file;
-                        pathFile = Regex.Replace(pathFile, "UMLight/bin/", "UMLight/");
-                        pathFile = Regex.Replace(pathFile, "UMLightAdmin/bin/", "UMLightAdmin/");
-                        pathFile = Regex.Replace(pathFile, "/", "\\");
+                            String pathFile = path + "\\" + file;
+                            pathFile = Regex.Replace(pathFile, "UMLight/bin/", "UMLight/");
+                            pathFile = Regex.Replace(pathFile, "UMLightAdmin/bin/", "UMLightAdmin/");
+                            pathFile = Regex.Replace(pathFile, "/", "\\");
 
-                        if (!_isInsideFolder(path, pathFile)) {
-                            continue;
-                        }
+                            if (!_isInsideFolder(path, pathFile)) {
+                                continue;
+                            }
 
-                        /*
-                            Crée les dossiers qui n'existent pas pour correspondre au dépôt
-                         */
-                        String currentPath = "";
-                        int i = 0;
-                        foreach (string s in file.Split('/')) {
-                            if (s != file.Split('/').Last()) {
-                                if (i != 1 || s != "bin") {
-                                    i++;
-                                    currentPath += s == "" ? s : "\\" + s;
-                                    if (_isInsideFolder(path, path + "\\" + currentPath) && !Directory.Exists(path + "\\" + currentPath)) {
-                                        Directory.CreateDirectory(path + "\\" + currentPath);
+                            /*
+                                Crée les dossiers qui n'existent pas pour correspondre au dépôt
+                             */
+                            String currentPath = "";
+                            int i = 0;
+                            foreach (string s in file.Split('/')) {
+                                if (s != file.Split('/').Last()) {
+                                    if (i != 1 || s != "bin") {
+                                        i++;
+                                        currentPath += s == "" ? s : "\\" + s;
+                                        if (_isInsideFolder(path, path + "\\" + currentPath) && !Directory.Exists(path + "\\" + currentPath)) {
+                                            Directory.CreateDirectory(path + "\\" + currentPath);
+                                        }
                                     }
                                 }
                             }
+
+                            client.DownloadFile(ConfigurationManager.AppSettings["downloadUrl"] + file, pathFile);
                         }
-
-                        client.DownloadFile(ConfigurationManager.AppSettings["downloadUrl"] + file, pathFile);
                     }
+
+                    /*
+                        Création des raccourcis si demandé
+                     */
+                    if (checkBoxUMLight.Checked && checkBoxUMLightShortcut.Checked) {
+                        String PathToDesktop = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\UMLight.lnk";
+                        String workingFolder = path + "\\UMLight";
+                        String exe = path + "\\UMLight\\UMLight.exe";
+
+                        dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));
+                        dynamic Shortcut = shell.CreateShortcut(PathToDesktop);
+                        Shortcut.TargetPath = exe;
+                        Shortcut.WorkingDirectory = workingFolder;
+                        Shortcut.Save();
+                    }
+
+                    if (checkBoxAdmin.Checked && checkBoxAdminShortcut.Checked) {
+                        String PathToDesktop = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\UMLight-Admin.lnk";
+                        String workingFolder = path + "\\UMLightAdmin";
+                        String exe = path + "\\UMLightAdmin\\UMLight-Admin.exe";
+
+                        dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));
+                        dynamic Shortcut = shell.CreateShortcut(PathToDesktop);
+                        Shortcut.TargetPath = exe;
+                        Shortcut.WorkingDirectory = workingFolder;
+                        Shortcut.Save();
+                    }
+
+                    _timeDone = true;
+                    _installThread = null;
                 }
-
-                /*
-                    Création des raccourcis si demandé
-                 */
-                if (checkBoxUMLight.Checked && checkBoxUMLightShortcut.Checked) {
-                    String PathToDesktop = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\UMLight.lnk";
-                    String workingFolder = path + "\\UMLight";
-                    String exe = path + "\\UMLight\\UMLight.exe";
-
-                    dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));
-                    dynamic Shortcut = shell.CreateShortcut(PathToDesktop);
-                    Shortcut.TargetPath = exe;
-                    Shortcut.WorkingDirectory = workingFolder;
-                    Shortcut.Save();
+                catch (Exception e) when (!(e is ThreadAbortException)) { // Erreur de téléchargement ou de raccourci : affichée par le timer
+                    _installFailed = true;
                 }
-
-                if (checkBoxAdmin.Checked && checkBoxAdminShortcut.Checked) {
-                    String PathToDesktop = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop) + "\\UMLight-Admin.lnk";
-                    String workingFolder = path + "\\UMLightAdmin";
-                    String exe = path + "\\UMLightAdmin\\UMLight-Admin.exe";
-
-                    dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));
-                    dynamic Shortcut = shell.CreateShortcut(PathToDesktop);
-                    Shortcut.TargetPath = exe;
-                    Shortcut.WorkingDirectory = workingFolder;
-                    Shortcut.Save();
-                }
-
-                _timeDone = true;
-                _installThread = null;
             });
             _installThread.Start();
             _timer.Start();
@@ -194,6 +204,23 @@ namespace UMLight_Installer {
                 lblPercentAdvance.Text = "100 %";
                 lblDetailedAdvance.Text = "Terminé";
                 pnlFrontAdvance.Width = 400;
+            }
+
+            if (_installFailed) {
+                _timer.Stop();
+                lblErrorMsg.Visible = true;
+                lblErrorVerif.Visible = true;
+                lblInstall.Visible = false;
+                pnlBackAdvance.Visible = false;
+                pnlFrontAdvance.Visible = false;
+                lblPercentAdvance.Visible = false;
+                lblDetailedAdvance.Visible = false;
+                checkBoxUMLight.Enabled = true;
+                checkBoxAdmin.Enabled = true;
+                checkBoxUMLightShortcut.Enabled = true;
+                checkBoxAdminShortcut.Enabled = true;
+                inputPath.Enabled = true;
+                btnInstall.enable();
             }
         }
         /*

@@ -61,11 +61,13 @@ namespace UMLight_Installer.Tests {
         }
 
         [Fact]
-        public void Install_downloads_every_listed_file_without_bin_into_an_emptied_folder() {
+        public void Install_downloads_every_listed_file_without_bin_replacing_only_the_installed_components() {
             using (new DownloadServer("UMLight/bin/UMLight.exe", "UMLight/bin/lib/a.dll", "UMLightAdmin/bin/UMLight-Admin.exe"))
             using (MainWindow window = Open()) {
                 Directory.CreateDirectory("inst\\UMLight");
-                File.WriteAllText(Path.Combine("inst\\UMLight", "old.txt"), "");
+                Directory.CreateDirectory("inst\\UMLight\\UMLight");
+                File.WriteAllText(Path.Combine("inst\\UMLight\\UMLight", "old.txt"), "");
+                File.WriteAllText(Path.Combine("inst\\UMLight", "notes.txt"), "");
                 Prepare(window, true, "inst/UMLight");
 
                 Install(window);
@@ -76,18 +78,22 @@ namespace UMLight_Installer.Tests {
                 Assert.Equal("UMLight/bin/UMLight.exe", File.ReadAllText("inst\\UMLight\\UMLight\\UMLight.exe"));
                 Assert.Equal("UMLight/bin/lib/a.dll", File.ReadAllText("inst\\UMLight\\UMLight\\lib\\a.dll"));
                 Assert.Equal("UMLightAdmin/bin/UMLight-Admin.exe", File.ReadAllText("inst\\UMLight\\UMLightAdmin\\UMLight-Admin.exe"));
-                Assert.False(File.Exists(Path.Combine("inst\\UMLight", "old.txt")));
+                Assert.False(File.Exists(Path.Combine("inst\\UMLight\\UMLight", "old.txt")));
+                Assert.True(File.Exists(Path.Combine("inst\\UMLight", "notes.txt")));
             }
         }
 
         [Fact]
         public void Install_failure_shows_the_errors_and_unlocks_the_form() {
-            using (new DownloadServer("UMLight/bin/UMLight.exe"))
+            using (DownloadServer server = new DownloadServer("UMLight/bin/UMLight.exe"))
             using (MainWindow window = Open()) {
-                // First a component the server lacks, then a folder that can't be made.
-                foreach (string folder in new[] { "inst/UMLight", "" }) {
-                    Prepare(window, folder != "", folder);
+                // A listed file that the server can't send, failing in the download thread.
+                Process.Start("ln", "-s missing " + Path.Combine(server.Repository, "UMLight", "bin", "gone.dll")).WaitForExit();
+                // First a component the server lacks, then a folder that can't be made, then the download.
+                foreach ((bool admin, string folder) in new[] { (true, "inst/UMLight"), (false, ""), (false, "inst/UMLight") }) {
+                    Prepare(window, admin, folder);
                     Install(window);
+                    WaitFor(() => Get<Label>(window, "lblErrorMsg").Visible);
 
                     Assert.True(Get<Label>(window, "lblErrorMsg").Visible);
                     Assert.True(Get<Label>(window, "lblErrorVerif").Visible);
