@@ -208,20 +208,23 @@ namespace UMLight_Installer {
 
             if (_installFailed) {
                 _timer.Stop();
-                lblErrorMsg.Visible = true;
-                lblErrorVerif.Visible = true;
-                lblInstall.Visible = false;
-                pnlBackAdvance.Visible = false;
-                pnlFrontAdvance.Visible = false;
-                lblPercentAdvance.Visible = false;
-                lblDetailedAdvance.Visible = false;
-                checkBoxUMLight.Enabled = true;
-                checkBoxAdmin.Enabled = true;
-                checkBoxUMLightShortcut.Enabled = true;
-                checkBoxAdminShortcut.Enabled = true;
-                inputPath.Enabled = true;
-                btnInstall.enable();
+                _showInstallError();
             }
+        }
+        private void _showInstallError() {
+            lblErrorMsg.Visible = true;
+            lblErrorVerif.Visible = true;
+            lblInstall.Visible = false;
+            pnlBackAdvance.Visible = false;
+            pnlFrontAdvance.Visible = false;
+            lblPercentAdvance.Visible = false;
+            lblDetailedAdvance.Visible = false;
+            checkBoxUMLight.Enabled = true;
+            checkBoxAdmin.Enabled = true;
+            checkBoxUMLightShortcut.Enabled = true;
+            checkBoxAdminShortcut.Enabled = true;
+            inputPath.Enabled = true;
+            btnInstall.enable();
         }
         /*
             Evenements
@@ -270,19 +273,7 @@ namespace UMLight_Installer {
                     _install();
                 }
                 catch (Exception) {
-                    lblErrorMsg.Visible = true;
-                    lblErrorVerif.Visible = true;
-                    lblInstall.Visible = false;
-                    pnlBackAdvance.Visible = false;
-                    pnlFrontAdvance.Visible = false;
-                    lblPercentAdvance.Visible = false;
-                    lblDetailedAdvance.Visible = false;
-                    checkBoxUMLight.Enabled = true;
-                    checkBoxAdmin.Enabled = true;
-                    checkBoxUMLightShortcut.Enabled = true;
-                    checkBoxAdminShortcut.Enabled = true;
-                    inputPath.Enabled = true;
-                    btnInstall.enable();
+                    _showInstallError();
                 }
             }
         }
