@@ -195,7 +195,7 @@ namespace UMLight_Installer {
                 int percent = (int)(decimal.ToDouble(decimal.Divide(_actualFileNum, _files.Count())) * 100);
 
                 lblPercentAdvance.Text = percent + " %";
-                pnlFrontAdvance.Width = (int) (percent * 4);
+                pnlFrontAdvance.Width = percent * 4;
                 lblDetailedAdvance.Text = _actualFile;
             }
 
