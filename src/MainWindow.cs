@@ -72,11 +72,11 @@ namespace UMLight_Installer {
                 Directory.Delete(path + "\\UMLightAdmin", true);
             }
 
-            String tmp = "";
-            foreach (String infos in path.Split('\\')) { // Création du chemin qui n'existe pas
-                tmp += tmp == "" ? infos : "\\" + infos;
-                if (!Directory.Exists(tmp)) {
-                    Directory.CreateDirectory(tmp);
+            String partialPath = "";
+            foreach (String folder in path.Split('\\')) { // Création du chemin qui n'existe pas
+                partialPath += partialPath == "" ? folder : "\\" + folder;
+                if (!Directory.Exists(partialPath)) {
+                    Directory.CreateDirectory(partialPath);
                 }
             }
 
